@@ -36,6 +36,7 @@ namespace UCustomIDEImp
             /// class.
             /// </summary>
             public TCustomIDE_PlugInMeta() {FInstanceTypeHandle = typeof(TCustomIDE_PlugIn).TypeHandle;}
+            public static TCustomIDE_PlugInMeta Instance;
 
 			static TCustomIDE_PlugInMeta()
 			{

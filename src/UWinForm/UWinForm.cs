@@ -19,6 +19,7 @@ namespace UWinForm
             /// Records the form's type handle for the class reference's factory.
             /// </summary>
             public TWinFormMeta() {FInstanceTypeHandle = typeof(TWinForm).TypeHandle;}
+            public static TWinFormMeta Instance;
 
 			static TWinFormMeta()
 			{

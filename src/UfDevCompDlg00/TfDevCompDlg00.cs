@@ -22,6 +22,7 @@ namespace UfDevCompDlg00
                 FInstanceTypeHandle = typeof(TfDevCompDlg00).TypeHandle;
                 FClassParent = __n5b1e0a34e8ae09a62a0eb5a3.__nb235c1e93c71e7796b98d39c;
             }
+            public static TfDevCompDlg00Meta Instance;
 
 			static TfDevCompDlg00Meta()
 			{
