@@ -263,8 +263,9 @@ namespace UCustomIDEImp
 
         public static void IDERegister()
         {
-            // The instance is not stored; its constructor starts the splash and the timer.
-            new TCustomIDE_PlugIn();
+            // The IDE's wizard service keeps the instance; its constructor starts the splash and the timer.
+            IOTAWizardService WizardService = (IOTAWizardService)BorlandIDE.GetService(typeof(IOTAWizardService));
+            WizardService.AddWizard(new TCustomIDE_PlugIn());
         } // IDERegister
 
         #endregion required: Create plugin
