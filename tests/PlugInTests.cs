@@ -1,9 +1,12 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Borland.Studio.ToolsAPI;
 using UCustomIDEImp;
 using Xunit;
+using Unit = UCustomIDEImp.Units.UCustomIDEImp;
 
 public class PlugInTests
 {
@@ -80,6 +83,60 @@ public class PlugInTests
             Assert.Equal("File", Host.TopMenu("FileMenu").Text);
             Assert.True(Host.TopMenu("StarTeamMenu").Available);
             Assert.False(PlugIn.MenuRefreshTimer.Enabled);
+        }
+    }
+
+    private static readonly string[] TwoMenus =
+        { "FileMenu=File", "  FileNewItem=New", "    FileNewFormItem=Form", "  FileOpenItem=Open", "HelpMenu=Help", "  HelpAboutItem=About" };
+
+    [Fact]
+    public void CommandExportsTheMenuThenOpensTheWinForm()
+    {
+        using (Host Host = new Host(TwoMenus))
+        {
+            TCustomIDE_PlugIn.IDERegister();
+            Host.TopMenu("FileMenu").Text = "Files";
+            Form Opened = null;
+            Timer Closer = new Timer { Interval = 200 };
+            Closer.Tick += delegate
+            {
+                Form Dialog = Application.OpenForms.Cast<Form>().LastOrDefault(F => F.Modal);
+                if (Dialog == null)
+                    return;
+                Opened = Dialog;
+                Dialog.Close();
+            };
+            Closer.Start();
+            ToolStripItemCollection Help = Host.TopMenu("HelpMenu").DropDownItems;
+            Help[Help.Count - 1].PerformClick();
+            Closer.Dispose();
+
+            Assert.IsType<UWinForm.TWinForm>(Opened);
+            Assert.Equal("WinForm", Opened.Text);
+            Assert.Equal(new Size(442, 311), Opened.ClientSize);
+            Rectangle Area = Screen.PrimaryScreen.WorkingArea;
+            Assert.Equal(new Point(Area.Left + Area.Width / 2, Area.Top + Area.Height / 2), new Point(Opened.Left + Opened.Width / 2, Opened.Top + Opened.Height / 2));
+            string[] Lines = File.ReadAllLines(@"C:\CustomMenu.mnu");
+            Assert.Equal(new[] { "FileMenu=Files", "FileNewItem=New", "FileOpenItem=Open" }, Lines.Take(3));
+            Assert.Matches("^=+$", Lines[3]);
+            Assert.Equal(new[] { "HelpMenu=Help", "HelpAboutItem=About" }, Lines.Skip(4));
+        }
+    }
+
+    [Fact]
+    public void ClosingTheIDEDisposesThePlugInOnce()
+    {
+        using (Host Host = new Host(TwoMenus))
+        {
+            TCustomIDE_PlugIn.IDERegister();
+            TCustomIDE_PlugIn PlugIn = (TCustomIDE_PlugIn)Host.Window.Wizards[0];
+            Unit.Custom_MenuItems[255].MenuItem = Unit.Custom_MenuItems[255].ParentItem = Host.Window.GetFirstMenuItem();
+
+            Host.Window.Close();
+
+            Assert.Null(PlugIn.MenuRefreshTimer);
+            Assert.All(Unit.Custom_MenuItems, Slot => Assert.True(Slot.MenuItem == null && Slot.ParentItem == null));
+            PlugIn.Dispose();
         }
     }
 }

@@ -278,6 +278,8 @@ namespace UCustomIDEImp
 
         public void Execute()
         {
+            ReGenerateMenuList();
+            AddNewCompEventProc(this, EventArgs.Empty);
         } //Execute
 
         /// <summary>
