@@ -70,13 +70,18 @@ namespace UCustomIDEImp
             // 動態創造 Splash Bitmap
             IOTASplashScreenService service = (IOTASplashScreenService)BorlandIDE.GetService(typeof(IOTASplashScreenService));
             Bitmap Splash_Bitmap;
+            Image Splash_Image;
             System.Reflection.Assembly thisExe = this.GetType().Assembly;
 
-            Splash_Bitmap = new Bitmap(Image.FromFile("C:\\Program Files\\PelneFen_Ltd\\CustomizeIDEPlugIns\\ProdMarkPic.bmp"));
+            Splash_Image = Image.FromFile("C:\\Program Files\\PelneFen_Ltd\\CustomizeIDEPlugIns\\ProdMarkPic.bmp");
+            Splash_Bitmap = new Bitmap(Splash_Image);
+            Splash_Image.Free();
 
             service.AddPluginBitmap("PelneFen DevPlatform V2.0 for CodeGear RAD Studio",
                                    Splash_Bitmap.GetHbitmap(), false,
                                    "(c)Copyright 2006-2007 創御科技有限公司", "");
+            // The service keeps the HBITMAP; the Bitmap it was copied from is no longer needed.
+            Splash_Bitmap.Free();
             service.StatusMessage("(c)2006,2007創御科技 V2.0");
         }
 
