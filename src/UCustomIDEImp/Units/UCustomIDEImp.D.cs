@@ -39,11 +39,10 @@ namespace UCustomIDEImp.Units
             if (inText.Length > 0)
             {
                 string tmpA = "";
-                // Indexing is zero-based; the 1 - 1 offsets cancel out.
-                for ( idx = (1 -1); idx < inText.Length; idx++)
+                for (idx = 0; idx < inText.Length; idx++)
                 {
-                    if (inText[idx + 1 -1] != '=')
-                        tmpA = tmpA + inText[idx + 1 - 1];
+                    if (inText[idx] != '=')
+                        tmpA = tmpA + inText[idx];
                     else
                     {
                         Result = tmpA;
