@@ -71,7 +71,6 @@ namespace UCustomIDEImp
             IOTASplashScreenService service = (IOTASplashScreenService)BorlandIDE.GetService(typeof(IOTASplashScreenService));
             Bitmap Splash_Bitmap;
             Image Splash_Image;
-            System.Reflection.Assembly thisExe = this.GetType().Assembly;
 
             Splash_Image = Image.FromFile("C:\\Program Files\\PelneFen_Ltd\\CustomizeIDEPlugIns\\ProdMarkPic.bmp");
             Splash_Bitmap = new Bitmap(Splash_Image);
