@@ -105,11 +105,11 @@ namespace UCustomIDEImp
             // Slot layout example: a top menu with 3 children takes slots 0 to 3, and the next top
             // menu starts at slot 4.
             TempMenuIndex = 0;
-            IOTAMenuItem menu1 = MainMenuService.GetFirstMenuItem();
+            IOTAMenuItem TopMenuItem = MainMenuService.GetFirstMenuItem();
 
             do
             {
-                if (menu1 != null)
+                if (TopMenuItem != null)
                 {
                     // A separator goes before every top-level block except the first. It has no
                     // '=', so GetMenuItemName returns empty for it and the refresh skips it.
@@ -118,22 +118,22 @@ namespace UCustomIDEImp
                     Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].IsEmpty = false;
                     Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].IsTitleItem = true;
                     Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].ParentItem = null;
-                    Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].MenuItem = menu1;
-                    Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].OldText = menu1.Text;
+                    Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].MenuItem = TopMenuItem;
+                    Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].OldText = TopMenuItem.Text;
                     if (DebugMode == false)
                     {
                         Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].CustomText = Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].OldText;
                         CustomMenuFile.Add(Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].MenuItem.Name + "=" + Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].MenuItem.Text);
                     }
                     //~~~~~~~~~~~~~~~~~~~~~~~~~~ Level 2 Menu Items ~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~
-                    for (idx = 0; idx < menu1.ChildCount; idx++)
+                    for (idx = 0; idx < TopMenuItem.ChildCount; idx++)
                     {
                         ++TempMenuIndex;
                         Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].IsEmpty = false;
                         Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].IsTitleItem = false;
-                        Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].ParentItem = menu1;
-                        Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].MenuItem = menu1.ChildMenuItem(idx);
-                        Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].OldText = menu1.ChildMenuItem(idx).Text;
+                        Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].ParentItem = TopMenuItem;
+                        Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].MenuItem = TopMenuItem.ChildMenuItem(idx);
+                        Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].OldText = TopMenuItem.ChildMenuItem(idx).Text;
                         if (DebugMode == false)
                         {
                             Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].CustomText = Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].OldText;
@@ -143,11 +143,11 @@ namespace UCustomIDEImp
                                 CustomMenuFile.Add(Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].MenuItem.Name + "=" + Units.UCustomIDEImp.Custom_MenuItems[TempMenuIndex].MenuItem.Text);
                         }
                     }
-                    menu1 = menu1.NextMenuItem;
+                    TopMenuItem = TopMenuItem.NextMenuItem;
                     // Steps past the last child slot to the next top-level slot.
                     ++TempMenuIndex;
                 }
-            } while (menu1 != null);
+            } while (TopMenuItem != null);
             // Save Custom Menu Text File
             if (CustomMenuFile != null)
             {
@@ -189,17 +189,17 @@ namespace UCustomIDEImp
                             // Values returns the text after the first '=' of the first line with
                             // this name, so with duplicate names the earliest line wins.
                             TemV = CustomMenuFile.get_Values(TemN);
-                            IOTAMenuItem XX;
-                            XX = MainMenuService.GetMenuItem(TemN);
+                            IOTAMenuItem MenuItem;
+                            MenuItem = MainMenuService.GetMenuItem(TemN);
                             // Names that match no menu item are skipped without error.
-                            if (XX != null)
+                            if (MenuItem != null)
                             {
                                 if (TemN.CompareTo("StarTeamMenu") == 0)  // 連原廠的 StarTeam 選單也把他隱藏起來
-                                    XX.Visible = false;
+                                    MenuItem.Visible = false;
                                 else
                                 {
                                     if (TemV.Length > 0)
-                                        XX.Text = TemV;
+                                        MenuItem.Text = TemV;
                                 }
                             }
                             // if menu item is found ...
