@@ -51,7 +51,7 @@ namespace UCustomIDEImp
 				Object Result = new TCustomIDE_PlugIn();
 				return Result;
 			} // Factory
-		} // TCustomIDE_PlugIn.TCustomIDE_PlugInFactory
+		} // TCustomIDE_PlugIn.TCustomIDE_PlugInMeta
 
         /// <summary>
         /// Runs Do_Refresh_MenuItems once. The handler disables it after the first tick.

@@ -33,7 +33,7 @@ namespace UWinForm
 				Object Result = new TWinForm();
 				return Result;
 			} // Factory
-		} // TWinForm.TWinFormFactory
+		} // TWinForm.TWinFormMeta
 
         /// <summary>
         /// Never assigned here, so it stays null unless designer code sets it. The null check in

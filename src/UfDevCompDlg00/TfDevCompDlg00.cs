@@ -48,7 +48,7 @@ namespace UfDevCompDlg00
 				Object Result = new TfDevCompDlg00(AOwner, Dummy, e);
 				return Result;
 			} // Factory
-		} // TfDevCompDlg00.TfDevCompDlg00Factory
+		} // TfDevCompDlg00.TfDevCompDlg00Meta
 
         public TfDevCompDlg00(System.ComponentModel.Component AOwner) : base(AOwner)
 		{
